@@ -5,9 +5,9 @@ namespace Obsalin
     public class EthiopiapropertycentreUser
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private EthiopiapropertycentreUser cb;
+        private EthiopiapropertycentreUserData cb;
         
-        public EthiopiapropertycentreUser data
+        public EthiopiapropertycentreUserData data
         {
             get => cb;
             set => cb = value;

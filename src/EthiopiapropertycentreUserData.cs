@@ -13,7 +13,7 @@ namespace Obsalin
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int cf;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private EthiopiapropertycentreUserImages[] cg;
+        private OlxUserImages[] cg;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool ch;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -31,7 +31,7 @@ namespace Obsalin
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string co;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private EthiopiapropertycentreShowroomAddress cp;
+        private OlxShowroomAddress cp;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string cq;
         
@@ -59,7 +59,7 @@ namespace Obsalin
             set => cf = value;
         }
 
-        public EthiopiapropertycentreUserImages[] images
+        public OlxUserImages[] images
         {
             get => cg;
             set => cg = value;
@@ -113,7 +113,7 @@ namespace Obsalin
             set => co = value;
         }
 
-        public EthiopiapropertycentreShowroomAddress showroom_address
+        public OlxShowroomAddress showroom_address
         {
             get => cp;
             set => cp = value;
