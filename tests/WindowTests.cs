@@ -16,6 +16,8 @@ using Xunit;
 
 public class WindowTests
 {
+    private static string answer;
+
     private FrmQuavaLix window;
 
     private AppSession Session => Get<AppSession>("Session");
@@ -53,16 +55,16 @@ public class WindowTests
         throw new TimeoutException();
     }
 
-    /// <summary>Answers the next modal dialog: types the text into its box, if any, and presses OK.</summary>
+    /// <summary>Answers each modal dialog from now on: types the text into its box, if any, and presses OK.</summary>
     private static void Answer(string text)
     {
+        answer = text;
         var timer = new System.Windows.Forms.Timer { Interval = 200 };
         timer.Tick += (sender, e) =>
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
-                timer.Stop();
-                dialog.Controls.OfType<TextBox>().ToList().ForEach(box => box.Text = text);
+                dialog.Controls.OfType<TextBox>().ToList().ForEach(box => box.Text = answer);
                 ((Button)dialog.AcceptButton).PerformClick();
             }
         };
