@@ -309,7 +309,7 @@ namespace Obsalin
 
 		private void BtnOtherOptions_Click(object sender, EventArgs e)
 		{
-			using (var dialog = new Form { Text = BtnOtherOptions.Text, Height = 450 })
+			using (var dialog = new Form { Text = BtnOtherOptions.Text, Width = 450, Height = 450 })
 			{
 				dialog.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = Session.Cfg });
 				dialog.ShowDialog(this);
