@@ -201,7 +201,8 @@ namespace Obsalin
 		}
 
 		/// <summary>
-		/// Saves the results into each checked list: a lead of the same Id is replaced, a new one added.
+		/// Saves the results into each checked list: a lead of the same Id is replaced, a new one added,
+		/// and one without a phone ignored when only leads with a phone are saved.
 		/// </summary>
 		private void SaveToDb()
 		{
