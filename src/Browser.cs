@@ -19,14 +19,17 @@ namespace Obsalin
         }
 
         /// <summary>
-        /// Starts the engine, registers the filters with it and opens the address, if any.
+        /// Starts the engine and registers the filters with it the first time, then opens the address, if any.
         /// </summary>
         public async Task InitDriver(string url)
         {
-            await EnsureCoreWebView2Async();
-            foreach (string filter in filters)
+            if (CoreWebView2 == null)
             {
-                CoreWebView2.AddWebResourceRequestedFilter(filter, context);
+                await EnsureCoreWebView2Async();
+                foreach (string filter in filters)
+                {
+                    CoreWebView2.AddWebResourceRequestedFilter(filter, context);
+                }
             }
 
             if (!string.IsNullOrEmpty(url))
