@@ -25,6 +25,8 @@ namespace Obsalin
         this.BtnProses.Enabled = false;
         step = 3;
         this.Session.Category = this.Category.Text;
+        if (!int.TryParse(this.LimitResults.Text, out int _))
+          this.LimitResults.Text = this.Session.TargetLimit.ToString();
         this.Session.TargetLimit = Convert.ToInt32(this.LimitResults.Text);
         this.Session.IsDebug = this.IsDebug.Checked;
         this.Session.IsLoadImage = this.IsLoadImages.Checked;
@@ -73,7 +75,7 @@ namespace Obsalin
         step = 5;
         this.timerSaveSetting.Enabled = true;
         this.timerSaveToDb.Enabled = true;
-        this.Session.LastUpdate = DateTime.Now;
+        this.Session.LastUpdate = DateTime.UtcNow;
         this.SaveSession(false);
         step = 6;
         await this.Browser.InitDriver("");

@@ -141,12 +141,12 @@ public class WindowTests
         Assert.False(Get<System.Windows.Forms.Timer>("timerSaveSetting").Enabled);
         Assert.False(JsonConvert.DeserializeObject<AppSession>(File.ReadAllText("QuavaLix.json")).IsProcessing);
 
-        // A limit that can't be read is logged by StartProcess's own catch.
+        // A limit that can't be read gives way to the session's limit, and the run starts.
         Get<TextBox>("LimitResults").Text = "";
         button.PerformClick();
-        Pump(() => log.Count > 1);
-        Assert.False(Session.IsProcessing);
-        Assert.Equal(Module1.SERT("禾禉禉禔禉", 1453947387), log.Last().Type);
+        Assert.True(Session.IsProcessing);
+        Assert.Equal(10, Session.TargetLimit);
+        Assert.Equal("10", Get<TextBox>("LimitResults").Text);
     }
 
     [Fact]
