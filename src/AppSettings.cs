@@ -5,100 +5,100 @@ namespace Obsalin
     public class AppSettings
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bo;
+        private string phoneFormat;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bp;
+        private string filterPhoneInitial;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string bq;
+        private string username;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string br;
+        private string password;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool bs;
+        private bool isSaveOnlyHasPhone;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bt;
+        private int intervalListMin;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bu;
+        private int intervalListMax;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bv;
+        private int intervalNextPageMin;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bw;
+        private int intervalNextPageMax;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bx;
+        private int intervalDetailMin;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int bz;
+        private int intervalDetailMax;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ca;
+        private string filterUrls;
         
         public string PhoneFormat
         {
-            get => bo;
-            set => bo = value;
+            get => phoneFormat;
+            set => phoneFormat = value;
         }
 
         public string FilterPhoneInitial
         {
-            get => bp;
-            set => bp = value;
+            get => filterPhoneInitial;
+            set => filterPhoneInitial = value;
         }
 
         public string Username
         {
-            get => bq;
-            set => bq = value;
+            get => username;
+            set => username = value;
         }
 
         public string Password
         {
-            get => br;
-            set => br = value;
+            get => password;
+            set => password = value;
         }
 
         public bool IsSaveOnlyHasPhone
         {
-            get => bs;
-            set => bs = value;
+            get => isSaveOnlyHasPhone;
+            set => isSaveOnlyHasPhone = value;
         }
 
         public int IntervalListMin
         {
-            get => bt;
-            set => bt = value;
+            get => intervalListMin;
+            set => intervalListMin = value;
         }
 
         public int IntervalListMax
         {
-            get => bu;
-            set => bu = value;
+            get => intervalListMax;
+            set => intervalListMax = value;
         }
 
         public int IntervalNextPageMin
         {
-            get => bv;
-            set => bv = value;
+            get => intervalNextPageMin;
+            set => intervalNextPageMin = value;
         }
 
         public int IntervalNextPageMax
         {
-            get => bw;
-            set => bw = value;
+            get => intervalNextPageMax;
+            set => intervalNextPageMax = value;
         }
 
         public int IntervalDetailMin
         {
-            get => bx;
-            set => bx = value;
+            get => intervalDetailMin;
+            set => intervalDetailMin = value;
         }
 
         public int IntervalDetailMax
         {
-            get => bz;
-            set => bz = value;
+            get => intervalDetailMax;
+            set => intervalDetailMax = value;
         }
 
         public string FilterUrls
         {
-            get => ca;
-            set => ca = value;
+            get => filterUrls;
+            set => filterUrls = value;
         }
 
         public AppSettings()
