@@ -5,12 +5,12 @@ namespace Obsalin
     public class EthiopiapropertycentreUser
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private EthiopiapropertycentreUserData cb;
+        private EthiopiapropertycentreUserData _data;
         
         public EthiopiapropertycentreUserData data
         {
-            get => cb;
-            set => cb = value;
+            get => _data;
+            set => _data = value;
         }
     }
 }

@@ -5,124 +5,124 @@ namespace Obsalin
     public class EthiopiapropertycentreUserData
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cc;
+        private string _about;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cd;
+        private bool _anonymous;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ce;
+        private bool _hasPhone;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int cf;
+        private int _id;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private OlxUserImages[] cg;
+        private OlxUserImages[] _images;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ch;
+        private bool _isBanned;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool ci;
+        private bool _isBusiness;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cj;
+        private bool _isPhoneVisible;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string ck;
+        private string _lang;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private object cl;
+        private object _locations;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cm;
+        private string _name;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool cn;
+        private bool _nameProvided;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string co;
+        private string _phone;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private OlxShowroomAddress cp;
+        private OlxShowroomAddress _showroomAddress;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cq;
+        private string _verificationStatus;
         
         public string about
         {
-            get => cc;
-            set => cc = value;
+            get => _about;
+            set => _about = value;
         }
 
         public bool anonymous
         {
-            get => cd;
-            set => cd = value;
+            get => _anonymous;
+            set => _anonymous = value;
         }
 
         public bool has_phone
         {
-            get => ce;
-            set => ce = value;
+            get => _hasPhone;
+            set => _hasPhone = value;
         }
 
         public int id
         {
-            get => cf;
-            set => cf = value;
+            get => _id;
+            set => _id = value;
         }
 
         public OlxUserImages[] images
         {
-            get => cg;
-            set => cg = value;
+            get => _images;
+            set => _images = value;
         }
 
         public bool is_banned
         {
-            get => ch;
-            set => ch = value;
+            get => _isBanned;
+            set => _isBanned = value;
         }
 
         public bool is_business
         {
-            get => ci;
-            set => ci = value;
+            get => _isBusiness;
+            set => _isBusiness = value;
         }
 
         public bool is_phone_visible
         {
-            get => cj;
-            set => cj = value;
+            get => _isPhoneVisible;
+            set => _isPhoneVisible = value;
         }
 
         public string lang
         {
-            get => ck;
-            set => ck = value;
+            get => _lang;
+            set => _lang = value;
         }
 
         public object locations
         {
-            get => cl;
-            set => cl = value;
+            get => _locations;
+            set => _locations = value;
         }
 
         public string name
         {
-            get => cm;
-            set => cm = value;
+            get => _name;
+            set => _name = value;
         }
 
         public bool name_provided
         {
-            get => cn;
-            set => cn = value;
+            get => _nameProvided;
+            set => _nameProvided = value;
         }
 
         public string phone
         {
-            get => co;
-            set => co = value;
+            get => _phone;
+            set => _phone = value;
         }
 
         public OlxShowroomAddress showroom_address
         {
-            get => cp;
-            set => cp = value;
+            get => _showroomAddress;
+            set => _showroomAddress = value;
         }
 
         public string verification_status
         {
-            get => cq;
-            set => cq = value;
+            get => _verificationStatus;
+            set => _verificationStatus = value;
         }
     }
 }
