@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -33,17 +32,16 @@ namespace Obsalin
         step = 4;
         this.Session.LastProcess = Module1.SERT("", 1052248505);
         this.AddLog(BaseConfig<CT>.Current.Starting, Module1.SERT("ჵგლდ", 953815228), true);
-        if (FrmQuavaLix.CallSites.MenuInvoke == null)
+        if (CallSites.MenuInvoke == null)
         {
-          FrmQuavaLix.CallSites.MenuInvoke = CallSite<Action<CallSite, object, Account, string>>.Create(Binder.InvokeMember(CSharpBinderFlags.ResultDiscarded, Module1.SERT("⥜⥪⥻⥂⥪⥡⥺⥛⥠⥠⥣⥻⥦⥿", 1112484111), (IEnumerable<Type>) null, typeof (FrmQuavaLix), (IEnumerable<CSharpArgumentInfo>) new CSharpArgumentInfo[3]
+          CallSites.MenuInvoke = CallSite<Action<CallSite, object, Account, string>>.Create(Binder.InvokeMember(CSharpBinderFlags.ResultDiscarded, Module1.SERT("⥜⥪⥻⥂⥪⥡⥺⥛⥠⥠⥣⥻⥦⥿", 1112484111), null, typeof(FrmQuavaLix), new CSharpArgumentInfo[3]
           {
-            CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, (string) null),
-            CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType, (string) null),
-            CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType | CSharpArgumentInfoFlags.Constant, (string) null)
+            CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null),
+            CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType, null),
+            CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType | CSharpArgumentInfoFlags.Constant, null)
           }));
         }
-        CallSite<Action<CallSite, object, Account, string>> menuInvoke = FrmQuavaLix.CallSites.MenuInvoke;
-        menuInvoke.Target(menuInvoke, this.FrmMenu, this.Account, Module1.SERT("\uf0b3", 586674307));
+        CallSites.MenuInvoke.Target(CallSites.MenuInvoke, this.FrmMenu, this.Account, Module1.SERT("\uf0b3", 586674307));
         this.Log.ClearData();
         this.Result.ClearData();
         this.Session.Targets.Clear();
@@ -52,8 +50,8 @@ namespace Obsalin
         this.Session.SearchKeyword = "";
         this.Session.Category = this.Category.Text;
         this.Session.TargetLimit = Convert.ToInt32(this.LimitResults.Text);
-        this.Session.ListIds = TreeviewHelper.Descendants(this.SaveToList.Nodes).Where<TreeNode>(n => n.Checked).Select<TreeNode, string>(n => n.Name).ToList<string>();
-        this.Session.ListIdsStr = TreeviewHelper.Descendants(this.SaveToList.Nodes).Where<TreeNode>(n => n.Checked).Select<TreeNode, string>(n => n.Text).ToList<string>();
+        this.Session.ListIds = TreeviewHelper.Descendants(this.SaveToList.Nodes).Where(n => n.Checked).Select(n => n.Name).ToList();
+        this.Session.ListIdsStr = TreeviewHelper.Descendants(this.SaveToList.Nodes).Where(n => n.Checked).Select(n => n.Text).ToList();
         this.Session.IsDebug = this.IsDebug.Checked;
         this.Category.Enabled = false;
         this.LimitResults.Enabled = false;
@@ -82,7 +80,7 @@ namespace Obsalin
       }
       catch (Exception ex)
       {
-        this.AddLog(string.Format(Module1.SERT("", 1336513417), (object) step, (object) ex.Message), Module1.SERT("禾禉禉禔禉", 1453947387), true);
+        this.AddLog(string.Format(Module1.SERT("", 1336513417), step, ex.Message), Module1.SERT("禾禉禉禔禉", 1453947387), true);
       }
     }
 
