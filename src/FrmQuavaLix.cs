@@ -3,15 +3,11 @@ using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Timers;
 using System.Windows.Forms;
-using Obsalin;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 
 namespace Obsalin
@@ -32,7 +28,7 @@ namespace Obsalin
 		private void CheckLastProcess()
 		{
 			BtnContinue.Visible = false;
-			if (Session.LastProcess == base.ThreeGlobal(0xe043e))
+			if (Session.LastProcess == ThreeGlobal(0xe043e))
 			{
 				Category.Enabled = false;
 				LimitResults.Enabled = false;
